@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Screenshot : MonoBehaviour {
+	public void takeScreenshot () {
+		Application.CaptureScreenshot("screenshot.png");
+	}
+}
