@@ -57,7 +57,7 @@ namespace UnityEngine {
 
 		// Calls the script's method of that name, private or in a base class, as Unity does.
 		internal static void SendMessage(string methodName, Component component) {
-			for (Type type = component.GetType(); type != typeof(MonoBehaviour) && type != typeof(Component); type = type.BaseType) {
+			for (Type type = component.GetType(); type != typeof(Component); type = type.BaseType) {
 				MethodInfo method = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, Type.EmptyTypes);
 				if (method != null) {
 					method.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
