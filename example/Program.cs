@@ -107,8 +107,9 @@ public static class Program {
 		sounds.correctSound = new AudioClip { name = "correct" };
 		sounds.wrongSound = new AudioClip { name = "wrong" };
 		foreach (string name in names) {
-			new GameObject(name).AddComponent<Animator>();
-			GameObject.Find(name).AddComponent<ButtonManager>();
+			GameObject button = new GameObject(name);
+			button.AddComponent<Animator>();
+			button.AddComponent<ButtonManager>();
 		}
 	}
 
