@@ -39,10 +39,14 @@ public class StartScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Subscribes on enable; if AdBuddiz fails to show, Chartboost is shown instead.
+	/// Subscribes on enable, unsubscribes on disable; if AdBuddiz fails to show, Chartboost is shown instead.
 	/// </summary>
 	void OnEnable(){
 		AdBuddizManager.didFailToShowAd += DidFailToShowAd;
+	}
+
+	void OnDisable(){
+		AdBuddizManager.didFailToShowAd -= DidFailToShowAd;
 	}
 	
 	// Update is called once per frame

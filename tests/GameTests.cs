@@ -69,6 +69,7 @@ public class GameTests {
 		Load("splash", "wait 2.1", "click credit", "click home", "click credit", "click home");
 		InOrder("GA screen: start screen", "AdBuddiz: ad shown", "Chartboost: interstitial shown",
 			"AdBuddiz: failed to show ad", "Chartboost: interstitial shown");
+		Assert.Equal(2, output.ToString().Split("Chartboost: interstitial shown").Length - 1);
 		Assert.Equal(1, PlayerPrefs.GetInt("wasChartboost", 0));
 	}
 

@@ -15,7 +15,9 @@ namespace UnityEngine {
 		internal static string levelToLoad;
 		internal static KeyCode? keyDown;
 
+		// The old scene's scripts are disabled as it goes.
 		public static void LoadLevel(string name) {
+			foreach (MonoBehaviour script in Scripts()) GameObject.SendMessage("OnDisable", script);
 			objects.Clear();
 			Application.loadedLevelName = name;
 			sceneBuilder(name);
